@@ -22,7 +22,7 @@ public class Clicker : MonoBehaviour
 			if (touch.phase == TouchPhase.Began) {
 				// A zero-length 2D ray only hits a collider that contains the touch point, so this
 				// acts as a point pick.
-				RaycastHit2D hit = Physics2D.Raycast(((Vector2)camera.ScreenToWorldPoint(touch.position)), Vector2.zero);
+				RaycastHit2D hit = Physics2D.Raycast(camera.ScreenToWorldPoint(touch.position), Vector2.zero);
 				
 				if (hit.collider != null){
 					if (hit.collider.tag == "AVANCA1DDK"){
@@ -58,7 +58,7 @@ public class Clicker : MonoBehaviour
 		// On devices where a touch also raises a mouse event, this block can run in the same frame
 		// as the touch block above.
 		if (Input.GetMouseButtonDown (0)) {
-			RaycastHit2D hit = Physics2D.Raycast(((Vector2)camera.ScreenToWorldPoint(Input.mousePosition)), Vector2.zero);
+			RaycastHit2D hit = Physics2D.Raycast(camera.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 			// Logs the tag of any hit, including tags with no matching branch.
 			if (hit.collider != null)
 				print(hit.collider.tag+"");

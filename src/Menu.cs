@@ -53,7 +53,7 @@ public class Menu : MonoBehaviour
 		if (Input.touchCount > 0) {
 			Touch touch = Input.touches [0];
 			if (touch.phase == TouchPhase.Began) {
-				RaycastHit2D hit = Physics2D.Raycast(((Vector2)camera.ScreenToWorldPoint(touch.position)), Vector2.zero);
+				RaycastHit2D hit = Physics2D.Raycast(camera.ScreenToWorldPoint(touch.position), Vector2.zero);
 				
 				if (hit.collider != null){
 					Debug.Log("object clicked: "+hit.collider.tag);
@@ -85,7 +85,7 @@ public class Menu : MonoBehaviour
 		}
 
 		if (Input.GetMouseButtonDown (0)) {
-			RaycastHit2D hit = Physics2D.Raycast(((Vector2)camera.ScreenToWorldPoint(Input.mousePosition)), Vector2.zero);
+			RaycastHit2D hit = Physics2D.Raycast(camera.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 			
 			if (hit.collider != null){
 				Debug.Log("object clicked: "+hit.collider.tag);
