@@ -61,7 +61,7 @@ public class Clicker : MonoBehaviour
 			RaycastHit2D hit = Physics2D.Raycast(camera.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 			// Logs the tag of any hit, including tags with no matching branch.
 			if (hit.collider != null)
-				print(hit.collider.tag+"");
+				print(hit.collider.tag);
 			
 			if (hit.collider != null){
 				if (hit.collider.tag == "AVANCA1DDK"){
